@@ -1,0 +1,11 @@
+namespace Melmedex.Study.IoC
+{
+    public abstract class UnityModule
+    {
+        public abstract void Register(UnityContainer container);
+    }
+
+    public class UnityInjectionConstructor : Unity.Injection.InjectionConstructor
+    {
+    }
+}
