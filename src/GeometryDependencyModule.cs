@@ -14,6 +14,7 @@ using Melmedex.Study.Core.MeshingData.Contracts;
 using Melmedex.Study.Core.MeshingData.Logic;
 using Melmedex.Study.Meshing.AnsMeshingDriver.Logic.Configuration_Manager_Implementation;
 using Melmedex.Study.Meshing.AnsMeshingDriver.Logic.Model_Manager_Implementation;
+using Unity.Injection;
 
 namespace Melmedex.Study.Geometry.IoC
 {
@@ -39,7 +40,7 @@ namespace Melmedex.Study.Geometry.IoC
             container.RegisterType<IMeshingStateEngineLoader, MeshingStateEngineLoaderWrapper>();
             container.RegisterType<IMeshingDriverInitializer, MeshingDriverInitializerWrapper>();
 
-            container.RegisterType<IProximityDetector, ProximityDetectorWrapper>(new UnityInjectionConstructor());
+            container.RegisterType<IProximityDetector, ProximityDetectorWrapper>(new InjectionConstructor());
 
             // One engine object is created here, at registration time, and every resolve returns
             // that same instance.

@@ -4,8 +4,4 @@ namespace Melmedex.Study.IoC
     {
         public abstract void Register(UnityContainer container);
     }
-
-    public class UnityInjectionConstructor : Unity.Injection.InjectionConstructor
-    {
-    }
 }
